@@ -78,7 +78,7 @@ namespace DeviceControlSample1
 
             // The search blocks the UI thread until it returns, hence the wait cursor. The
             // printers array is used only when result is 0.
-            printers = printer.SearchCitizenPrinter(type, 5, ref result);
+            printers = printer.SearchCitizenPrinter(type, 5, out result);
 
             Cursor.Current = cursor;
 

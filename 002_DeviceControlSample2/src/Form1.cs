@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Diagnostics;
 
 using com.citizen.sdk;
+using DeviceControlSample1;
 
 namespace DeviceControlSample2
 {
