@@ -75,13 +75,11 @@ namespace com.citizen.sdk
 
         public int Connect(int connectType, string address, int port)
         {
-            transaction = null;
             return link.Connect(connectType, address, port);
         }
 
         public int Disconnect()
         {
-            transaction = null;
             return link.Disconnect();
         }
 
