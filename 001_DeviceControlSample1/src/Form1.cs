@@ -101,6 +101,7 @@ namespace DeviceControlSample1
                     TxtAddress2.Text = yn.SelectedAddress;
                     TxtAddress3.Text = yn.SelectedAddress;
                 }
+                yn.Dispose();
             }
         }
 
@@ -116,7 +117,7 @@ namespace DeviceControlSample1
                 // Empty or non-numeric text lands in the catch below, and nothing is connected.
                 port = int.Parse(TxtPort1.Text);
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
                 MessageBox.Show("Port number invalid.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -167,7 +168,7 @@ namespace DeviceControlSample1
             {
                 port = int.Parse(TxtPort1.Text);
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
                 MessageBox.Show("Port number invalid.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -238,7 +239,7 @@ namespace DeviceControlSample1
             {
                 port = int.Parse(TxtPort1.Text);
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
                 MessageBox.Show("Port number invalid.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -302,7 +303,7 @@ namespace DeviceControlSample1
             {
                 port = int.Parse(TxtPort2.Text);
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
                 MessageBox.Show("Port number invalid.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -349,7 +350,7 @@ namespace DeviceControlSample1
             {
                 port = int.Parse(TxtPort2.Text);
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
                 MessageBox.Show("Port number invalid.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -394,7 +395,7 @@ namespace DeviceControlSample1
             {
                 port = int.Parse(TxtPort3.Text);
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
                 MessageBox.Show("Port number invalid.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -119,6 +119,7 @@ namespace DeviceControlSample2
                 TxtAddress2.Text = dlg.SelectedAddress;
                 TxtAddress3.Text = dlg.SelectedAddress;
             }
+            dlg.Dispose();
         }
 
         //プリンタ接続ボタンクリック時の処理
@@ -131,11 +132,11 @@ namespace DeviceControlSample2
             //Port番号をInt型に変換
             try
             {
-                // Only FormatException is caught here, so text such as "abc" shows the message and
-                // connects nothing.
+                // Text that is not a number, such as "abc", or too large for Int32 shows the
+                // message and connects nothing.
                 Port       = Int32.Parse(TxtPort1.Text);
             }
-            catch (System.FormatException)
+            catch (System.Exception ex) when (ex is System.FormatException || ex is System.OverflowException)
             {
                 MessageBox.Show("Port number invalid.", "Error",MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -306,7 +307,7 @@ namespace DeviceControlSample2
             {
                 Port       = Int32.Parse(TxtPort2.Text);
             }
-            catch (System.FormatException)
+            catch (System.Exception ex) when (ex is System.FormatException || ex is System.OverflowException)
             {
                 MessageBox.Show("Port number invalid.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -404,7 +405,7 @@ namespace DeviceControlSample2
             {
                 Port       = Int32.Parse(TxtPort3.Text);
             }
-            catch (System.FormatException)
+            catch (System.Exception ex) when (ex is System.FormatException || ex is System.OverflowException)
             {
                 MessageBox.Show("Port number invalid.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
