@@ -88,20 +88,20 @@ namespace DeviceControlSample1
             }
             else
             {
-                fSearch yn = new fSearch();
+                fSearch dlg = new fSearch();
                 //Set printer information to fSearch
-                yn.PrinterList = printers;
+                dlg.PrinterList = printers;
                 //Display printer list
-                yn.ShowDialog();
+                dlg.ShowDialog();
                 // The address boxes keep their values unless the dialog returns a non-empty
                 // selection, which then goes to all three devices.
-                if (yn.SelectedAddress != "")
+                if (dlg.SelectedAddress != "")
                 {
-                    TxtAddress1.Text = yn.SelectedAddress;
-                    TxtAddress2.Text = yn.SelectedAddress;
-                    TxtAddress3.Text = yn.SelectedAddress;
+                    TxtAddress1.Text = dlg.SelectedAddress;
+                    TxtAddress2.Text = dlg.SelectedAddress;
+                    TxtAddress3.Text = dlg.SelectedAddress;
                 }
-                yn.Dispose();
+                dlg.Dispose();
             }
         }
 
