@@ -22,7 +22,7 @@ namespace com.citizen.sdk
         // The search asks this UDP port on 127.0.0.1, where the device stand-in answers.
         private const int SearchPort = 9300;
         // Print head resolution in dots per inch, for the PC-font text.
-        private const int Dots = 203;
+        private const int DotsPerInch = 203;
 
         // GS k function B code of each symbology number.
         private static readonly Dictionary<int, byte> BarCodes = new Dictionary<int, byte>
@@ -122,7 +122,7 @@ namespace com.citizen.sdk
         {
             FontStyle fontStyle = ((style & 8) != 0 ? FontStyle.Bold : FontStyle.Regular) | ((style & 256) != 0 ? FontStyle.Italic : FontStyle.Regular);
             string text = data.TrimEnd('\r', '\n');
-            using (Font font = new Font(fontName, point * Dots / 72f, fontStyle, GraphicsUnit.Pixel))
+            using (Font font = new Font(fontName, point * DotsPerInch / 72f, fontStyle, GraphicsUnit.Pixel))
             {
                 SizeF size;
                 using (Bitmap probe = new Bitmap(1, 1))
