@@ -114,7 +114,7 @@ namespace DeviceControlSample1
             int port;
             try
             {
-                // Empty or non-numeric text lands in the catch below, and nothing is connected.
+                // Empty, non-numeric or too large text lands in the catch below, and nothing is connected.
                 port = int.Parse(TxtPort1.Text);
             }
             catch (Exception ex) when (ex is FormatException || ex is OverflowException)
